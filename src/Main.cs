@@ -66,6 +66,7 @@ public class Main : MonoBehaviour {
 		// Blade speed scales with the gear: 400, 800 or 1200 at the default base speed.
 		fanRotator.Play(baseFanSpeed * speedGear);
 		SoundPlayer.Instance.PlayLoopSound(fanSound,0.0f);
+		SoundPlayer.Instance.SetLoopPitch(1.0f + (float)(speedGear-1)/10f);
 		UpdatePowerIndicator();
 	}
 
@@ -74,9 +75,6 @@ public class Main : MonoBehaviour {
 		fanEnable = false;
 		fanRotator.Stop();
 		SoundPlayer.Instance.StopLoopSound();
-		// Pitch goes back to 1.0 so the next start plays at gear 1 pitch even if a higher gear was
-		// left set.
-		SoundPlayer.Instance.SetLoopPitch(1.0f);
 		UpdatePowerIndicator();
 	}
 

@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class SelectLevel : MonoBehaviour {
+	public static SelectLevel Instance;
+
+	void Awake()
+	{
+		Instance = this;
+	}
+
+	public void ShowLevelSelect()
+	{
+		gameObject.SetActive(true);
+	}
+
+	public void Select(int levelIndex)
+	{
+		gameObject.SetActive(false);
+		Main.Instance.LoadLevel(levelIndex);
+	}
+}
