@@ -66,7 +66,7 @@ public class Main : MonoBehaviour {
 		// Blade speed scales with the gear: 400, 800 or 1200 at the default base speed.
 		fanRotator.Play(baseFanSpeed * speedGear);
 		SoundPlayer.Instance.PlayLoopSound(fanSound,0.0f);
-		SoundPlayer.Instance.SetLoopPitch(1.0f + (speedGear-1)/10f);
+		SoundPlayer.Instance.SetLoopPitch(GearPitch());
 		UpdatePowerIndicator();
 	}
 
@@ -88,11 +88,16 @@ public class Main : MonoBehaviour {
 		if(fanEnable)
 		{
 			fanRotator.Play(baseFanSpeed * speedGear);
-			// Pitch rises a tenth per gear: gear 1 gives 1.0, 2 gives 1.1, 3 gives 1.2.
-			SoundPlayer.Instance.SetLoopPitch(1.0f + (speedGear-1)/10f);
+			SoundPlayer.Instance.SetLoopPitch(GearPitch());
 		}
 
 		UpdateSpeedGearIndicator();
+	}
+
+	float GearPitch()
+	{
+		// Pitch rises a tenth per gear: gear 1 gives 1.0, 2 gives 1.1, 3 gives 1.2.
+		return 1.0f + (speedGear-1)/10f;
 	}
 
 	void UpdatePowerIndicator()
